@@ -67,5 +67,5 @@ public static class IFilter_TClass_IsNotEmptyExtensions
             string propertyExpression,
             Connector connector
         ) where TClass : class
-        => filter.Add<TClass, TPropertyType>(propertyExpression, new Operations.IsNotEmpty(), [], null, connector);
+        => filter.Add<TPropertyType>(propertyExpression, new Operations.IsNotEmpty(), [], null, connector);
 }

@@ -67,5 +67,5 @@ public static class IFilterable_TClass_IsNotEmptyExtensions
             string propertyExpression,
             Connector connector
         ) where TClass : class
-        => filter.Add<TClass, TPropertyType>(propertyExpression, new Operations.IsNotEmpty(), [], null, connector);
+        => filter.Add<TPropertyType>(propertyExpression, new Operations.IsNotEmpty(), [], null, connector);
 }

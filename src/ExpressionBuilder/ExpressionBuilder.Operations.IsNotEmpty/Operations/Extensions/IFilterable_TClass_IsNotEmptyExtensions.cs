@@ -54,7 +54,7 @@ namespace GaltaZa.ExpressionBuilder.Operations
         public static IFilterable<TClass> IsNotEmpty<TClass, TPropertyType>(this IFilterable<TClass> filter, string propertyExpression, Connector connector)
             where TClass : class
         {
-            return filter.Add<TClass, TPropertyType>(propertyExpression, new IsNotEmpty(), [], options: null, connector);
+            return filter.Add<TPropertyType>(propertyExpression, new IsNotEmpty(), [], options: null, connector);
         }
     }
 }

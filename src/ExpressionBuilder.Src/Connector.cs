@@ -1,0 +1,6 @@
+namespace GaltaZa.ExpressionBuilder;
+public enum Connector
+{
+    And,
+    Or
+}
