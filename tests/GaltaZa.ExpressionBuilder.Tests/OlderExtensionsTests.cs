@@ -14,4 +14,13 @@ public class OlderExtensionsTests
 
         Assert.Equal(["ann", "bob", "cid"], People.All.AsQueryable().Where(filter).Select(p => p.Id));
     }
+
+    [Fact]
+    public void OlderSetOnQueryFilterable()
+    {
+        var query = new QueryFilterable(People.All.AsQueryable());
+        query.IsNotEmpty("Name", Connector.Or).IsNotEmpty((Person p) => p.Email);
+
+        Assert.Equal(["ann", "bob", "cid"], query.Cast<Person>().Select(p => p.Id));
+    }
 }
